@@ -1,0 +1,233 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class QuestData {
+
+    public static List<List<Quest>> Create() {
+        List<List<Quest>> list = new List<List<Quest>>();
+        int level = 0;
+        int id = 0;
+
+        //0
+        List<Quest> firstPackage = new List<Quest>();
+        list.Add(firstPackage);
+
+        //1
+        level = 1;
+        firstPackage = new List<Quest>();
+        firstPackage.Add(new EmptyQuest() { id = id++, level = level, reward = new EmptyReward()});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 100, reward = new UpgradeReward() { upgrade = UpgradeType.ExtraLives} });
+        firstPackage.Add(new CollectQuest() { id = id++,  level = level, type = LevelObject.Coin, number = 20, reward = new CoinsReward() { coins = 50} } );
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 20, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 2, type = LevelObject.Star3, reward = new UpgradeReward() { upgrade = UpgradeType.JumpEnergy} });
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 60, reward = new CoinsReward() { coins = 50 } });
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 200, reward = new CoinsReward() { coins = 50} });
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 10, layer = 1, reward = new UpgradeReward() { upgrade = UpgradeType.MoreLives} });
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 4, reward = new CoinsReward() { coins = 50} });
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 80, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 400, reward = new UpgradeReward() { upgrade = UpgradeType.EnergyConsumption}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 4, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Premium, number = 2, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 15, layer = 1, reward = new UpgradeReward() { upgrade = UpgradeType.RegSpeedGround}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 5, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 3, reward = new CoinsReward() { coins = 50}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 6, atOnce = true, reward = new UpgradeReward() { upgrade = UpgradeType.JumpForce}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 6, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Live, number = 3, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 1400, reward = new UpgradeReward() { upgrade = UpgradeType.MoreCoins}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 7, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 2, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 100, reward = new UpgradeReward() { upgrade = UpgradeType.RegSpeedAir}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 8, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 2000, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 3, type = LevelObject.Star2, reward = new UpgradeReward() { upgrade = UpgradeType.CoinEnergy}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 9, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 60, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 20, layer = 1, reward = new UpgradeReward() { upgrade = UpgradeType.Shield}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 10, reward = new CoinsReward() { coins = 60}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 3, type = LevelObject.Star1, reward = new CoinsReward() { coins = 60}});
+        list.Add(firstPackage);
+
+        //2
+        level = 2;
+        firstPackage = new List<Quest>();
+        firstPackage.Add(new EmptyQuest() { level = level, reward = new EmptyReward()});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 3000, reward = new UpgradeReward() { upgrade = UpgradeType.MagnetPower}}); //! Magnet power
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 140, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 6, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Shield, number = 3, reward = new UpgradeReward() { upgrade = UpgradeType.ContainerEnergy}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 4000, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 5, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 25, layer = 1, reward = new UpgradeReward() { upgrade = UpgradeType.MoreMagnets}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 160, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 5500, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 80, reward = new UpgradeReward() { upgrade = UpgradeType.MorePowerUps}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 11, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 7, atOnce = true, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.PowerUp, number = 3, reward = new UpgradeReward() { upgrade = UpgradeType.MagnetDuration}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 6500, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 180, reward = new CoinsReward() { coins = 70}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 4, type = LevelObject.Star2, reward = new UpgradeReward() { upgrade = UpgradeType.MoreShields}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 3, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 30, layer = 1, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 8500, reward = new UpgradeReward() { upgrade = UpgradeType.MoreJumper}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 200, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 12, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 6, reward = new UpgradeReward() { upgrade = UpgradeType.MoreCloudJumper}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 9, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 10000, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Magnet, number = 4, reward = new UpgradeReward() { upgrade = UpgradeType.PowerUpDuration}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 100, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 220, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 40, layer = 1, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 12000, reward = new CoinsReward() { coins = 80}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 5, type = LevelObject.Star3, reward = new CoinsReward() { coins = 80}});
+        list.Add(firstPackage);
+
+        //3
+        level = 3;
+        firstPackage = new List<Quest>() ;
+        firstPackage.Add(new EmptyQuest() { level = level, reward = new EmptyReward()});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 110, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 14000, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 7, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 240, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 12, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 16000, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Energy, number = 4, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 55, layer = 1, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 8, atOnce = true, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 19000, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 13, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 280, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 5, type = LevelObject.Star1, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 70, layer = 1, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 21000, reward = new CoinsReward() { coins = 90}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 8, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 15, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 340, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 4, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 24000, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 120, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Premium, number = 5, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 340, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 9, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 27000, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 18, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 6, type = LevelObject.Star2, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 460, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 90, layer = 1, reward = new CoinsReward() { coins = 100}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 30000, reward = new CoinsReward() { coins = 100}});
+        list.Add(firstPackage);
+
+        //4
+        level = 4;
+        firstPackage = new List<Quest>() ;
+        firstPackage.Add(new EmptyQuest() { level = level, reward = new EmptyReward()});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 34000, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 21, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 540, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Live, number = 5, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 37000, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 110, layer = 1, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 6, type = LevelObject.Star3, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 600, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 40000, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 10, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 130, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 135, layer = 1, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 44000, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 14, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 680, reward = new CoinsReward() { coins = 150}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 24, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 48000, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 5, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 9, atOnce = true, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 780, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 53000, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 12, type = LevelObject.Star1, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 160, layer = 1, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Shield, number = 6, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 57000, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 860, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 12, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 27, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 62000, reward = new CoinsReward() { coins = 200}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 140, reward = new CoinsReward() { coins = 200}});
+        list.Add(firstPackage);
+
+        //5
+        level = 5;
+        firstPackage = new List<Quest>() ;
+        firstPackage.Add(new EmptyQuest() { level = level, reward = new EmptyReward()});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 950, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 66000, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 8, type = LevelObject.Star2, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 30, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.PowerUp, number = 5, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 70000, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1050, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 6, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 14, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 75000, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 33, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 190, layer = 1, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1150, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 160, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 80000, reward = new CoinsReward() { coins = 250}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 15, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 10, atOnce = true, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 36, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1260, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 85000, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 11, type = LevelObject.Star3, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Magnet, number = 8, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 220, layer = 1, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 16, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 90000, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 200, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1370, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 39, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 250, layer = 1, reward = new CoinsReward() { coins = 300}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 100000, reward = new CoinsReward() { coins = 300}});
+        list.Add(firstPackage);
+
+        //6
+        level = 6;
+        firstPackage = new List<Quest>() ;
+        firstPackage.Add(new EmptyQuest() { level = level, reward = new EmptyReward()});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 11, atOnce = true, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 105000, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1480, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 42, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 9, type = LevelObject.Star1, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 110000, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 280, layer = 1, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new ZoneQuest() { id = id++, level = level, zone = 16, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1600, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 115000, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 18, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 45, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 7, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1750, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 120000, reward = new CoinsReward() { coins = 350}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 320, layer = 1, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 300, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 48, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 1860, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 130000, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new CollectStarsQuest() { id = id++, level = level, number = 10, type = LevelObject.Star2, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new ChangeLayerQuest() { id = id++, level = level, changes = 7, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 360, layer = 1, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new CollectQuest() { id = id++, level = level, type = LevelObject.Coin, number = 2000, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 140000, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new KillQuest() { id = id++, level = level, kills = 20, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new CloudQuest() { id = id++, level = level, touches = 51, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new TimeInAirQuest() { id = id++, level = level, time = 400, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new DistanceQuest() { id = id++, level = level, distance = 400, layer = 1, reward = new CoinsReward() { coins = 400}});
+        firstPackage.Add(new PointsQuest() { id = id++, level = level, points = 150000, reward = new CoinsReward() { coins = 400}});
+        list.Add(firstPackage);
+
+        return list;
+    }
+}
