@@ -207,7 +207,7 @@ public static class MenuData {
 
 		container.Add(cat);
 		
-        if((int)Settings.platform == (int)Settings.Platform.AmazonTablet)
+        if(Settings.platform == Settings.Platformtype.AmazonTablet)
         {
 		    cat = new MenuCat(){
 			    type = MenuCat.Type.Highscores,
@@ -236,6 +236,22 @@ public static class MenuData {
 			    icon = GuiController.Instance.iconScoresLocal, 
 			    iconText = Loca.Text("distance") + " 3",
 			    type = ScoreMenu.Type.Distance3
+		    });
+
+		    container.Add(cat);
+	    }
+
+        if(Settings.platform == Settings.Platformtype.IOS)
+        {
+		    cat = new MenuCat(){
+			    type = MenuCat.Type.Highscores,
+			    icon = GuiController.Instance.iconMenuHighscore,
+			    allItems = new List<BaseMenu>()
+		    };
+
+		    cat.allItems.Add(new GameCenterMenu(){
+			    icon = GuiController.Instance.iconScoresLocal,
+			    iconText = Loca.Text("friends")
 		    });
 
 		    container.Add(cat);

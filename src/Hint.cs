@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Hint {
+	public int id;
+	public string text;
+	public Texture2D pic;
+}

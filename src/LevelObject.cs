@@ -1,0 +1,20 @@
+public enum LevelObject {
+	Coin,
+	Coin5,
+	Coin10,
+	Premium,
+	Live,
+	Shield,
+	PowerUp,
+	Magnet,
+	Energy,
+	Star1,
+	Star2,
+	Star3,
+	MobAir,
+	MobGround,
+	Detail,
+	Plant,
+	Tree,
+	Cloud
+}

@@ -1,0 +1,22 @@
+public enum UpgradeType {
+	Level,
+	JumpEnergy,
+	EnergyConsumption,
+	ExtraLives,
+	JumpForce,
+	RegSpeedGround,
+	RegSpeedAir,
+	CoinEnergy,
+	ContainerEnergy,
+	MagnetPower,
+	Shield,
+	MagnetDuration,
+	PowerUpDuration,
+	MoreCoins,
+	MoreLives,
+	MoreMagnets,
+	MorePowerUps,
+	MoreShields,
+	MoreJumper,
+	MoreCloudJumper
+}
