@@ -23,7 +23,7 @@ public static class Program {
 		string[] words = line.Trim().Split(new char[] { ' ' }, 2);
 		string command = words[0];
 		string arg = words.Length > 1 ? words[1] : string.Empty;
-		GameObject ball = GameObject.Find("Ball");
+		Action physics = null;
 		switch (command) {
 			case "quit":
 				return false;
@@ -43,7 +43,7 @@ public static class Program {
 				Input.deviceOrientation = (DeviceOrientation)Enum.Parse(typeof(DeviceOrientation), arg);
 				return true;
 			case "click":
-				GUI.Control control = GUI.Controls.FindLast(c => c.kind == "Button" && (c.text == arg || c.texture == arg));
+				GUI.Control control = GUI.Controls.Find(c => c.kind == "Button" && (c.text == arg || c.texture == arg));
 				if (control == null) {
 					Host.Print("no button " + arg);
 					return true;
@@ -57,42 +57,53 @@ public static class Program {
 				Host.Tap();
 				break;
 			case "kong":
-				GameObject.Find("KongController").SendMessage("OnKongregateAPILoaded", arg);
+				GameObject kong = Other("KongController", null);
+				if (kong == null) return true;
+				kong.SendMessage("OnKongregateAPILoaded", arg);
 				break;
 			case "move":
-				string[] xyz = arg.Split(' ');
-				Vector3 old = ball.transform.position;
-				ball.transform.position = new Vector3(Number(xyz[0]), Number(xyz[1]), Number(xyz[2]));
-				ball.rigidbody.velocity = new Vector3(ball.rigidbody.velocity.x, Number(xyz[1]) - old.y, ball.rigidbody.velocity.z);
-				break;
 			case "touch":
 			case "stay":
 			case "leave":
 			case "near":
-				GameObject other = Other(arg, ball);
-				if (other == null) return true;
-				string message = command == "stay" ? "OnTriggerStay" : (command == "leave" ? "OnTriggerExit" : "OnTriggerEnter");
-				GameObject side = command == "near" ? ((Magnet)UnityEngine.Object.FindObjectsOfType(typeof(Magnet))[0]).gameObject : ball;
-				side.SendMessage(message, other.collider);
-				other.SendMessage(message, side.collider);
-				break;
 			case "land":
-				landedOn = Other(arg, ball);
-				if (landedOn == null) return true;
-				ball.rigidbody.velocity = new Vector3(ball.rigidbody.velocity.x, 0, ball.rigidbody.velocity.z);
-				ball.SendMessage("OnCollisionEnter", landedOn.collider);
-				landedOn.SendMessage("OnCollisionEnter", ball.collider);
-				break;
 			case "lift":
-				ball.SendMessage("OnCollisionExit", landedOn.collider);
-				landedOn.SendMessage("OnCollisionExit", ball.collider);
+				physics = () => Physics(command, arg);
 				break;
 			default:
 				Host.Print("unknown command " + command);
 				return true;
 		}
-		Host.Frame();
+		Host.Frame(physics);
 		return true;
+	}
+
+	static void Physics(string command, string arg) {
+		GameObject ball = Other("Ball", null);
+		if (ball == null) return;
+		if (command == "move") {
+			string[] xyz = arg.Split(' ');
+			Vector3 old = ball.transform.position;
+			ball.transform.position = new Vector3(Number(xyz[0]), Number(xyz[1]), Number(xyz[2]));
+			ball.rigidbody.velocity = new Vector3(ball.rigidbody.velocity.x, Number(xyz[1]) - old.y, ball.rigidbody.velocity.z);
+		} else if (command == "lift") {
+			if (landedOn == null) return;
+			ball.SendMessage("OnCollisionExit", landedOn.collider);
+			landedOn.SendMessage("OnCollisionExit", ball.collider);
+		} else if (command == "land") {
+			landedOn = Other(arg, ball);
+			if (landedOn == null) return;
+			ball.rigidbody.velocity = new Vector3(ball.rigidbody.velocity.x, 0, ball.rigidbody.velocity.z);
+			ball.SendMessage("OnCollisionEnter", landedOn.collider);
+			landedOn.SendMessage("OnCollisionEnter", ball.collider);
+		} else {
+			GameObject other = Other(arg, ball);
+			if (other == null) return;
+			string message = command == "stay" ? "OnTriggerStay" : (command == "leave" ? "OnTriggerExit" : "OnTriggerEnter");
+			GameObject side = command == "near" ? ((Magnet)UnityEngine.Object.FindObjectsOfType(typeof(Magnet))[0]).gameObject : ball;
+			side.SendMessage(message, other.collider);
+			other.SendMessage(message, side.collider);
+		}
 	}
 
 	static float Number(string text) {
@@ -101,7 +112,7 @@ public static class Program {
 
 	static GameObject Other(string name, GameObject ball) {
 		foreach (GameObject obj in Host.Scene) {
-			if (obj.name == name && obj.activeInHierarchy && obj.transform.parent != ball.transform) return obj;
+			if (obj.name == name && obj.activeInHierarchy && (ball == null || obj.transform.parent != ball.transform)) return obj;
 		}
 		Host.Print("no " + name + " here");
 		return null;
