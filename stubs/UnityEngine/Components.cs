@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine: renderers, materials, colliders, rigidbodies, textures, animation and sound.
-using System.Collections.Generic;
-
 namespace UnityEngine {
 	public class Material : Object {
 		public Color color = new Color(1, 1, 1);
@@ -46,15 +44,7 @@ namespace UnityEngine {
 	}
 
 	public class Animation : Component {
-		public Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-
-		public AnimationState this[string name] {
-			get {
-				AnimationState state;
-				states.TryGetValue(name, out state);
-				return state;
-			}
-		}
+		public AnimationState this[string name] { get { return null; } }
 
 		public void Play(string name) {}
 	}

@@ -11,9 +11,8 @@ namespace UnityEngine {
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
 		public static Object Instantiate(Object original) {
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			Dictionary<object, object> map = new Dictionary<object, object>();
-			GameObject copy = source.CloneInto(map, null);
+			GameObject copy = ((GameObject)original).CloneInto(map, null);
 			foreach (object clone in map.Values) {
 				if (clone is Component) Remap(clone, map);
 			}
@@ -21,7 +20,7 @@ namespace UnityEngine {
 			foreach (object clone in map.Values) {
 				if (clone is MonoBehaviour) Host.Call((Component)clone, "Awake", null);
 			}
-			return original is GameObject ? copy : (Object)map[original];
+			return copy;
 		}
 
 		static void Remap(object clone, Dictionary<object, object> map) {
@@ -39,16 +38,6 @@ namespace UnityEngine {
 						field.SetValue(clone, array);
 					}
 				}
-			}
-		}
-
-		public static void Destroy(Object obj) {
-			GameObject go = obj as GameObject;
-			if (go != null) {
-				go.Unregister();
-				if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
-			} else {
-				((Component)obj).gameObject.components.Remove((Component)obj);
 			}
 		}
 
@@ -85,12 +74,12 @@ namespace UnityEngine {
 			Host.Scene.Add(this);
 		}
 
-		GameObject(string name, bool unused) {
-			this.name = name;
+		GameObject(GameObject original) {
+			name = original.name;
+			active = original.active;
 		}
 
 		public Transform transform { get { return (Transform)components[0]; } }
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -131,8 +120,7 @@ namespace UnityEngine {
 		}
 
 		internal GameObject CloneInto(Dictionary<object, object> map, Transform parent) {
-			GameObject copy = new GameObject(name, false);
-			copy.active = active;
+			GameObject copy = new GameObject(this);
 			map[this] = copy;
 			foreach (Component c in components) {
 				Component clone = c.Clone();
