@@ -6,7 +6,7 @@ public class Ball : MonoBehaviour {
 
 	public float speed = 5f;
 	public float energy;
-	public bool grounded = true;
+	private bool grounded = true;
 
 	private float jumpEnergy;
 	private float energyConsumption;

@@ -27,8 +27,6 @@ public class LevelController : MonoBehaviour {
 
 	public float magnetPower;
 	public float magnetTime;
-	public float shieldTime;
-	public float powerUpTime;
 	public float distance;
 	public int zone;
 	public int points;
@@ -38,6 +36,8 @@ public class LevelController : MonoBehaviour {
 	public bool isOver;
 
 	private GameController game;
+	private float shieldTime;
+	private float powerUpTime;
 	private float startX;
 	private float pointsRest;
 

@@ -44,7 +44,7 @@ public class QuestTests : GameTest {
 		Assert.True(Shown("50 coins"));
 		Run("seed 49", "click iconMenuPlay", "click Play", "touch Coin10", "touch Coin10", "move 10 -20 0");
 		Assert.Equal(52, Game.coinsPrem);
-		Assert.Equal(3, PlayerPrefs("questIndex"));
+		Assert.Equal(3, UnityEngine.PlayerPrefs.GetInt("questIndex", 0));
 	}
 
 	[Fact]
@@ -72,10 +72,6 @@ public class QuestTests : GameTest {
 		Game.currentQuest = Game.quests[package][index];
 		Game.currentQuest.SetDone();
 		Game.EndLevel(new Result() { levelNumber = 1 });
-	}
-
-	int PlayerPrefs(string key) {
-		return UnityEngine.PlayerPrefs.GetInt(key, 0);
 	}
 
 	[Fact]
