@@ -3,16 +3,20 @@ using System;
 using System.Globalization;
 
 public static class Program {
+	const string PrefsFile = "playerprefs.json";
+
 	static GameObject landedOn;
 
 	public static void Main(string[] args) {
-		Start(args.Length > 0 ? args[0] : Settings.platform.ToString());
+		Start(args.Length > 0 ? args[0] : Settings.platform.ToString(), PrefsFile);
 		string line;
 		while ((line = Console.ReadLine()) != null && Run(line)) {}
+		Host.SavePrefs(PrefsFile);
 	}
 
-	public static void Start(string platform) {
+	public static void Start(string platform, string prefsFile = null) {
 		Host.Reset();
+		if (prefsFile != null) Host.LoadPrefs(prefsFile);
 		landedOn = null;
 		Settings.platform = (Settings.Platformtype)Enum.Parse(typeof(Settings.Platformtype), platform);
 		Scenes.Register();
