@@ -138,7 +138,7 @@ public static class Program {
 			if (obj.name != name) continue;
 			Renderer renderer = obj.renderer;
 			Collider collider = obj.collider;
-			Host.Print(name + " at " + obj.transform.position + (obj.activeInHierarchy ? "" : ", inactive")
+			Host.Print(name + " at " + obj.transform.position + ", facing " + obj.transform.forward + (obj.activeInHierarchy ? "" : ", inactive")
 				+ (renderer != null && !renderer.enabled ? ", hidden" : "")
 				+ (collider != null && !collider.enabled ? ", collider off" : "")
 				+ (collider != null && collider.isTrigger ? ", trigger" : ""));

@@ -60,7 +60,7 @@ public class Ground : BaseGround {
                     obj.transform.position = pos.transform.position;
                     float scale = 3 + Mathf.Floor(2*Random.value);
                     obj.transform.localScale = new Vector3(scale, scale, 1);
-                    obj.transform.rotation = new Quaternion(0f, 270f, 0f, 0f);
+                    obj.transform.rotation = Quaternion.Euler(0f, 270f, 0f);
                     obj.renderer.sharedMaterial = LevelController.Instance.atlasMaterial;
                 }
             }    

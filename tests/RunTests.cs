@@ -106,6 +106,7 @@ public class RunTests : GameTest {
 		Level.CreateCloudZone(new Vector3(100, 4, 0));
 		Assert.Equal(6, Object.FindObjectsOfType(typeof(Cloud)).Length);
 		Assert.NotNull(GameObject.Find("Detail") ?? GameObject.Find("Plant") ?? GameObject.Find("Tree"));
+		Assert.Equal(-1, GameObject.Find("Plant").transform.forward.x, 3);
 	}
 
 	[Theory]

@@ -40,6 +40,14 @@ namespace UnityEngine {
 
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
+		public static Quaternion Euler(float x, float y, float z) {
+			double h = Math.PI / 360;
+			float sx = (float)Math.Sin(x * h), cx = (float)Math.Cos(x * h);
+			float sy = (float)Math.Sin(y * h), cy = (float)Math.Cos(y * h);
+			float sz = (float)Math.Sin(z * h), cz = (float)Math.Cos(z * h);
+			return new Quaternion(cy * sx * cz + sy * cx * sz, sy * cx * cz - cy * sx * sz, cy * cx * sz - sy * sx * cz, cy * cx * cz + sy * sx * sz);
+		}
+
 		public static Vector3 operator *(Quaternion q, Vector3 v) {
 			Vector3 u = new Vector3(q.x, q.y, q.z);
 			Vector3 t = Cross(u, v) * 2;
