@@ -10,7 +10,7 @@ public class Result {
 
 	public int PremiumBonus {
 		get {
-			return Mathf.RoundToInt((float)coins*0.1f);
+			return Mathf.RoundToInt(coins*0.1f);
 		}
 	}
 	
