@@ -9,8 +9,8 @@ public class Jump : MonoBehaviour {
 	void OnTriggerEnter(Collider other) {
 		if (other.name == "Ball") {
 			SoundController.Instance.PlayJumper();
-			float xf = jumpTarget.transform.position.y - Ball.Instance.transform.position.y;
-			float v = Mathf.Sqrt(2) * Mathf.Sqrt(gravity) * Mathf.Sqrt(Mathf.Abs(xf) + deltaOverJumpHeight * 2);	    	
+			float height = jumpTarget.transform.position.y - Ball.Instance.transform.position.y;
+			float v = Mathf.Sqrt(2) * Mathf.Sqrt(gravity) * Mathf.Sqrt(Mathf.Abs(height) + deltaOverJumpHeight * 2);	    	
 			
 			float jumpTime = v/gravity * Mathf.Sqrt(2);
 			Ball.Instance.SetJump(transform.position.z, jumpTarget.transform.position.z, jumpTime);
