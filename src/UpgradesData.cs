@@ -8,15 +8,15 @@ public static class UpgradesData {
 		Dictionary<UpgradeType, List<Upgrade>> data = new Dictionary<UpgradeType, List<Upgrade>>();
 
 
-		#region godspeed
-		List<Upgrade> godSpeed = new List<Upgrade>();
-		godSpeed.Add(new Upgrade(1.0f, 0));
-		godSpeed.Add(new Upgrade(2.0f, 500));
-		godSpeed.Add(new Upgrade(3.0f, 1000));
-		godSpeed.Add(new Upgrade(4.0f, 1500));
-		godSpeed.Add(new Upgrade(5.0f, 2000));
-		godSpeed.Add(new Upgrade(6.0f, 2500));
-		data.Add(UpgradeType.Level, godSpeed);
+		#region levels
+		List<Upgrade> levels = new List<Upgrade>();
+		levels.Add(new Upgrade(1.0f, 0));
+		levels.Add(new Upgrade(2.0f, 500));
+		levels.Add(new Upgrade(3.0f, 1000));
+		levels.Add(new Upgrade(4.0f, 1500));
+		levels.Add(new Upgrade(5.0f, 2000));
+		levels.Add(new Upgrade(6.0f, 2500));
+		data.Add(UpgradeType.Level, levels);
 		#endregion
 
 
